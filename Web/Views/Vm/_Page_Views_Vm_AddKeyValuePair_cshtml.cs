@@ -4,6 +4,7 @@ namespace ASP {
     using Microsoft.CSharp;
     
     
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Vm/AddKeyValuePair.cshtml")]
     public class _Page_Views_Vm_AddKeyValuePair_cshtml : System.Web.Mvc.WebViewPage<object> {
         
         

@@ -1,0 +1,8 @@
+namespace HC.Web.Models
+{
+    public class BaseModel
+    {
+        public string Title { get; set; }
+        public string[] BredCrums { get; set; }
+    }
+}

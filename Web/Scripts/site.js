@@ -1,0 +1,3 @@
+var Layout = {
+    Loading: function (show) { $("#loading").toggle(show); }
+};
