@@ -1,4 +1,6 @@
+using System.Net;
 using System.Text.Json;
+using PuppeteerSharp;
 using Xunit;
 
 public class WebTests : IClassFixture<AppFixture>
@@ -20,5 +22,33 @@ public class WebTests : IClassFixture<AppFixture>
         Assert.Contains("Loading: function", http.GetStringAsync("/Scripts/site.js").Result);
         Assert.Equal("v1", Post("key=k1&value=v1")["k1"]);
         Assert.Equal(Post("").Count, Post("value=v2").Count);
+    }
+
+    [Fact]
+    public void InvoiceDetailsShowsTheInvoice()
+    {
+        var page = http.GetStringAsync("/Invoice/GetInvoiceDetails/3").Result;
+        foreach (var text in new[] { "<title>Invoice Details of &#39;3&#39;</title>", "<li>Billing</li>", "INV-2026-003", "Jan de Vries",
+            "class=\"partiallypaid\"", "Partially Paid", "Item Details", "Recurring Charges For", "Data migration", "Unpaid", "€3.00", "€33.00" })
+            Assert.Contains(text, page);
+        Assert.DoesNotContain("Paid Date", page);
+        Assert.Contains("Paid Date", http.GetStringAsync("/Invoice/GetInvoiceDetails/2").Result);
+        Assert.Equal(HttpStatusCode.NotFound, http.GetAsync("/Invoice/GetInvoiceDetails/99").Result.StatusCode);
+    }
+
+
+
+    [Fact]
+    public async Task InvoiceButtonsShowDetailsAndDownloadPdf()
+    {
+        var downloads = Directory.CreateTempSubdirectory().FullName;
+        await using var browser = await Puppeteer.LaunchAsync(new LaunchOptions { ExecutablePath = "/usr/bin/chromium", Args = new[] { "--no-sandbox", "--disable-gpu", "--disable-component-update" } });
+        var page = await browser.NewPageAsync();
+        await page.Client.SendAsync("Browser.setDownloadBehavior", new { behavior = "allow", downloadPath = downloads });
+        await page.GoToAsync(http.BaseAddress + "Invoice/GetInvoiceDetails/3");
+        await page.ClickAsync("button.btn-primary");
+        var pdf = Path.Combine(downloads, "INV-2026-003.pdf");
+        for (var i = 0; i < 60 && !File.Exists(pdf); i++) await Task.Delay(500);
+        Assert.StartsWith("%PDF", File.ReadAllText(pdf));
     }
 }
