@@ -36,6 +36,13 @@ public class WebTests : IClassFixture<AppFixture>
         Assert.Equal(HttpStatusCode.NotFound, http.GetAsync("/Invoice/GetInvoiceDetails/99").Result.StatusCode);
     }
 
+    [Fact]
+    public void ItemDetailsOnlyForTheUsersLine()
+    {
+        var details = http.GetAsync("/Invoice/ItemDetails?userId=8&invoiceItemId=32").Result;
+        Assert.Contains("Data migration", details.Content.ReadAsStringAsync().Result);
+        Assert.Equal(HttpStatusCode.NotFound, http.GetAsync("/Invoice/ItemDetails?userId=7&invoiceItemId=32").Result.StatusCode);
+    }
 
 
     [Fact]
@@ -46,6 +53,8 @@ public class WebTests : IClassFixture<AppFixture>
         var page = await browser.NewPageAsync();
         await page.Client.SendAsync("Browser.setDownloadBehavior", new { behavior = "allow", downloadPath = downloads });
         await page.GoToAsync(http.BaseAddress + "Invoice/GetInvoiceDetails/3");
+        await page.ClickAsync("tr:nth-child(2) button[name=btnItemDetails]");
+        await page.WaitForFunctionAsync("() => $('.item-details').text().includes('Data migration')");
         await page.ClickAsync("button.btn-primary");
         var pdf = Path.Combine(downloads, "INV-2026-003.pdf");
         for (var i = 0; i < 60 && !File.Exists(pdf); i++) await Task.Delay(500);

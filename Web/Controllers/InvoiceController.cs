@@ -16,5 +16,11 @@ namespace BRARENEX.Web.Controllers
             var invoice = Invoices().FirstOrDefault(i => i.InvoiceId == id);
             return invoice == null ? (ActionResult)HttpNotFound() : View("InvoiceDetails", invoice);
         }
+
+        public ActionResult ItemDetails(int userId, int invoiceItemId)
+        {
+            var item = Invoices().Where(i => i.UserId == userId).SelectMany(i => i.InvoiceDetails).FirstOrDefault(d => d.InvoiceItemId == invoiceItemId);
+            return item == null ? (ActionResult)HttpNotFound() : PartialView(item);
+        }
     }
 }
