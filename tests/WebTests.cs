@@ -44,6 +44,14 @@ public class WebTests : IClassFixture<AppFixture>
         Assert.Equal(HttpStatusCode.NotFound, http.GetAsync("/Invoice/ItemDetails?userId=7&invoiceItemId=32").Result.StatusCode);
     }
 
+    [Fact]
+    public void StatsShowsEachRole()
+    {
+        var page = http.GetStringAsync("/").Result;
+        Assert.Contains("<strong>Administrator</strong> 1 (16.7%)", page);
+        Assert.Contains("<strong>Customer</strong> 3 (50%)", page);
+        Assert.Contains("<strong>Reseller</strong> 2 (33.3%)", page);
+    }
 
     [Fact]
     public async Task InvoiceButtonsShowDetailsAndDownloadPdf()
