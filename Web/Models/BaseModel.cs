@@ -3,6 +3,6 @@ namespace HC.Web.Models
     public class BaseModel
     {
         public string Title { get; set; }
-        public string[] BredCrums { get; set; }
+        public string[] BreadCrumbs { get; set; }
     }
 }
